@@ -5,10 +5,6 @@ namespace RenbeTro
 {
 	internal class MBColors
 	{
-		public MBColors()
-		{
-		}
-
 		public static string hexCol(int miColor)
 		{
 			// miColor packs red in the high byte: 1223476 gives R 18, G 171, B 52, so "#12AB34".
