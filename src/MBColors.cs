@@ -14,9 +14,8 @@ namespace RenbeTro
 			int iB = (miColor - iR * 256 * 256 - iG * 256);
 			System.Drawing.Color myCol = System.Drawing.Color.FromArgb(iR, iG, iB);
 
-			string sColHex =
+			return
 				"#" + myCol.R.ToString("X2") + myCol.G.ToString("X2") + myCol.B.ToString("X2");
-			return sColHex;
 		}
 
 		public static int colDlg(int miColor)
