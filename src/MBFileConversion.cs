@@ -10,9 +10,9 @@ namespace RenbeTro
 		{
 			// Encoding.Default is the system ANSI code page, so the result depends on the machine
 			// running it.
-			string tempFile = File.ReadAllText(sFileOld, Encoding.Default);
+			string sText = File.ReadAllText(sFileOld, Encoding.Default);
 			// Encoding.UTF8 writes a byte order mark at the start of the new file.
-			File.WriteAllText(sFileNew, tempFile, Encoding.UTF8);
+			File.WriteAllText(sFileNew, sText, Encoding.UTF8);
 		}
 	}
 }
